@@ -47,8 +47,7 @@ namespace ZoomAtMouse
         {
             get
             {
-                OptionsControl page = new OptionsControl();
-                return page;
+                return new OptionsControl();
             }
         }
 
