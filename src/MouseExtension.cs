@@ -120,12 +120,12 @@ namespace ZoomAtMouse {
         /// </summary>
         void PostZoom() {
             if (_view.ZoomLevel != Keyboard.ZoomLevelAtCtrlKeyDown) {
-                var scrollOffset = Mouse.GetPosition(_view.VisualElement);
+                var mousePosition = Mouse.GetPosition(_view.VisualElement);
                 var zoomOffset = (_view.ZoomLevel == 0) ? 
                     0 : 
                     1d - (Keyboard.ZoomLevelAtCtrlKeyDown / _view.ZoomLevel);
-                var ypos = scrollOffset.Y * (1 + zoomOffset);
-                var deltaOffset = scrollOffset.Y - ypos;
+                var ypos = mousePosition.Y * (1 + zoomOffset);
+                var deltaOffset = mousePosition.Y - ypos;
                 var offsetRate = 0.33;
                 var offsetChange = deltaOffset * offsetRate * (_view.ZoomLevel < Keyboard.ZoomLevelAtCtrlKeyDown ? -1 : 1);
                 if (_view.ZoomLevel == 100) {
