@@ -1,5 +1,3 @@
-using System.CodeDom.Compiler;
-using System.ComponentModel;
 using System.Windows.Forms;
 namespace ZoomAtMouse {
     public partial class OptionsControl : UserControl {

@@ -1,6 +1,3 @@
-using System.CodeDom.Compiler;
-using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 namespace ZoomAtMouse
 
